@@ -13,7 +13,9 @@ public class TimeStampVerifyTests
 
 	private static ResponseTimeStamp verificar(string tsr, byte[] archivo, bool isHash)
 	{
-		return new TimeStampVerify(new TSAVerificationParameters(File.ReadAllBytes("data/" + tsr), archivo, isHash)).verifyStamp();
+		TimeStampVerify verify = new TimeStampVerify(new TSAVerificationParameters(File.ReadAllBytes("data/" + tsr), archivo, isHash));
+		verify.verifyStamp(); // la segunda debe dar lo mismo
+		return verify.verifyStamp();
 	}
 
 	[Theory]

@@ -81,6 +81,7 @@ public class TimeStampVerify
 				byte[] bytesHash = md.ComputeHash(parameters.BytesStampedFile);
 
 				parameters.BytesStampedFile = bytesHash;
+				parameters.IsHash = true;
 
 			}
 			catch (NoSuchAlgorithmException)
