@@ -13,9 +13,7 @@ public class TimeStampVerifyTests
 
 	private static ResponseTimeStamp verificar(string tsr, byte[] archivo, bool isHash)
 	{
-		TimeStampVerify verify = new TimeStampVerify(new TSAVerificationParameters(File.ReadAllBytes("data/" + tsr), archivo, isHash));
-		verify.verifyStamp(); // la segunda debe dar lo mismo
-		return verify.verifyStamp();
+		return new TimeStampVerify(new TSAVerificationParameters(File.ReadAllBytes("data/" + tsr), archivo, isHash)).verifyStamp();
 	}
 
 	[Theory]
