@@ -53,6 +53,7 @@ public class TimeStampVerifyTests
 	public void errores()
 	{
 		Assert.Equal("El certificado de la TSA aún no era válido en la fecha de la estampa.", Assert.Throws<KronosException>(() => verificar("notyet.tsr", documento, false)).Message);
+		Assert.Throws<KronosException>(() => verificar("sha224.tsr", documento, false));
 		Assert.StartsWith("Parámetros de verificación no válidos.", Assert.Throws<KronosException>(() => verificar("valid.tsr", new byte[0], false)).Message);
 	}
 

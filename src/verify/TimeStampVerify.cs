@@ -74,10 +74,9 @@ public class TimeStampVerify
 		if (!parameters.IsHash)
 		{
 			//calcula el hash de los bytes del archivo
-			HashAlgorithm md = TimeStampConstants.getHasHAlgorithm(timeStamp.HashAlgorithm);
-
 			try
 			{
+				HashAlgorithm md = TimeStampConstants.getHasHAlgorithm(timeStamp.HashAlgorithm);
 				byte[] bytesHash = md.ComputeHash(parameters.BytesStampedFile);
 
 				parameters.BytesStampedFile = bytesHash;
