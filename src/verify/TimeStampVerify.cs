@@ -47,7 +47,7 @@ public class TimeStampVerify
 
 		PkiFailureInfo failInfo = timeStamp.TSRResponseBC.GetFailInfo();
 
-		int error = (object)failInfo == null ? 0 : failInfo.IntValue;
+		int error = failInfo == null ? 0 : failInfo.IntValue;
 
 		if (error != 0)
 		{
