@@ -13,7 +13,7 @@ public static class TimeStampConstants
 	/// <summary>
 	/// Devuelve el algoritmo de hash con el OID dado.
 	/// @throws NoSuchAlgorithmException </summary>
-	public static HashAlgorithm getHasHAlgorithm(string oid)
+	public static HashAlgorithm getHashAlgorithm(string oid)
 	{
 		switch (oid)
 		{

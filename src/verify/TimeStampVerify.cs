@@ -76,7 +76,7 @@ public class TimeStampVerify
 			//calcula el hash de los bytes del archivo
 			try
 			{
-				HashAlgorithm md = TimeStampConstants.getHasHAlgorithm(timeStamp.HashAlgorithm);
+				HashAlgorithm md = TimeStampConstants.getHashAlgorithm(timeStamp.HashAlgorithm);
 				byte[] bytesHash = md.ComputeHash(parameters.BytesStampedFile);
 
 				parameters.BytesStampedFile = bytesHash;
