@@ -7,7 +7,6 @@ using co.com.lorvoro.kronos.utils;
 using Org.BouncyCastle.Asn1.Cmp;
 using Org.BouncyCastle.Security.Certificates;
 using System;
-using System.Security.Cryptography;
 
 namespace co.com.lorvoro.kronos.verify
 {
@@ -76,10 +75,7 @@ public class TimeStampVerify
 			//calcula el hash de los bytes del archivo
 			try
 			{
-				HashAlgorithm md = TimeStampConstants.getHashAlgorithm(timeStamp.HashAlgorithm);
-				byte[] bytesHash = md.ComputeHash(parameters.BytesStampedFile);
-
-				parameters.BytesStampedFile = bytesHash;
+				parameters.BytesStampedFile = TimeStampConstants.getHashAlgorithm(timeStamp.HashAlgorithm).ComputeHash(parameters.BytesStampedFile);
 				parameters.IsHash = true;
 
 			}
